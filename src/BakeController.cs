@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class BakeController : MonoBehaviour
+{
+    /// <summary>
+    /// Static so ButtonController can clear it after a successful bake; Start replaces it when the
+    /// oven loads.
+    /// </summary>
+    public static List<GameObject> items;
+    public Elements element = Elements.GetInstance();
+    public Text text;
+
+    private int count = 0;
+    // Start is called before the first frame update
+
+    void Start()
+    {
+        items = new List<GameObject>();
+    }
+
+    void OnCollisionEnter(Collision collision)
+    {
+        // At most five items fit, matching the five recipe slots; any other collision, including
+        // non-items, shows the limit message.
+        if (collision.gameObject.tag == "Item" && count < 5 )
+        {
+            items.Add(collision.gameObject);
+            collision.gameObject.SetActive(false);
+            text.text += " " + collision.gameObject.name.Replace("(Clone)", "");
+            count++;
+        }else {
+            text.text = " 5 элементов максимум - запускай!";
+        }
+    }
+
+    /// <summary>
+    /// Resets the counter and display but not items, so the same contents are baked again on the
+    /// next call.
+    /// </summary>
+    public string Bake()
+    {
+        count = 0;
+        text.text = "Внутри печки сейчас:";
+        String[] stringArray = { "-", "-", "-", "-", "-" };
+        int i = 0;
+        foreach (GameObject o in items)
+        {
+            String name = o.name;
+            name = name.Replace("(Clone)", "");
+            // Uses the object name with "(Clone)" stripped, so prefab names must equal recipe
+            // strings exactly.
+            stringArray[i++] = name;
+        }
+
+        Debug.Log("=============");
+        foreach (string s in stringArray)
+        {
+            Debug.Log(s);
+        }
+         
+        String mes = element.check(stringArray);
+         
+        return mes;
+    }
+}
