@@ -13,7 +13,6 @@ public class BakeController : MonoBehaviour
     public Elements element = Elements.GetInstance();
     public Text text;
 
-    private int count = 0;
     // Start is called before the first frame update
 
     void Start()
@@ -25,24 +24,21 @@ public class BakeController : MonoBehaviour
     {
         // At most five items fit, matching the five recipe slots; any other collision, including
         // non-items, shows the limit message.
-        if (collision.gameObject.tag == "Item" && count < 5 )
+        if (collision.gameObject.tag == "Item" && items.Count < 5 )
         {
             items.Add(collision.gameObject);
             collision.gameObject.SetActive(false);
             text.text += " " + collision.gameObject.name.Replace("(Clone)", "");
-            count++;
         }else {
             text.text = " 5 элементов максимум - запускай!";
         }
     }
 
     /// <summary>
-    /// Resets the counter and display but not items, so the same contents are baked again on the
-    /// next call.
+    /// Resets the display but not items, so the same contents are baked again on the next call.
     /// </summary>
     public string Bake()
     {
-        count = 0;
         text.text = "Внутри печки сейчас:";
         String[] stringArray = { "-", "-", "-", "-", "-" };
         int i = 0;

@@ -114,6 +114,22 @@ public class GameTests
     }
 
     [Test]
+    public void FailedMixKeepsItsItemsAndCountsThemTowardsTheLimit()
+    {
+        Game game = Lab("Q", "", "Q", "hit=H(Clone) hit=O(Clone)", "enter=Button", "E");
+        Assert.That(Shown("ButtonText"), Does.EndWith("ничего"));
+        Assert.That(BakeController.items, Has.Count.EqualTo(2));
+        Play(game, "Fire2 aim=Press", "hit=H(Clone) hit=Давление(Clone)", "E");
+        Assert.That(Shown("ButtonText"), Does.EndWith("Вода"));
+
+        game = Lab("Q", "", "Q", "hit=H(Clone) hit=O(Clone)", "enter=Button", "E", "hit=C(Clone) hit=Cl(Clone) hit=K(Clone)");
+        Assert.That(BakeController.items, Has.Count.EqualTo(5));
+        Play(game, "hit=Pb(Clone)");
+        Assert.That(Shown("OvenText"), Is.EqualTo(" 5 элементов максимум - запускай!"));
+        Assert.That(BakeController.items, Has.Count.EqualTo(5));
+    }
+
+    [Test]
     public void HelpOpensThePanelOfTheZoneAndClosesOnTheNextPress()
     {
         Game game = Lab("H", "");
