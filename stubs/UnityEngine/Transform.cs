@@ -60,7 +60,14 @@ namespace UnityEngine
             }
         }
 
-        public Vector3 right => new Vector3(MathF.Cos(Angles().y), 0f, -MathF.Sin(Angles().y));
+        public Vector3 right
+        {
+            get
+            {
+                float yaw = Angles().y;
+                return new Vector3(MathF.Cos(yaw), 0f, -MathF.Sin(yaw));
+            }
+        }
 
         public Vector3 up
         {
