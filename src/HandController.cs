@@ -42,9 +42,8 @@ public class HandController : MonoBehaviour
         // Releases only child 0, so the hand is meant to hold one item at a time.
         if (Input.GetButtonUp("Fire1") && transform.childCount > 0)
         {
-            transform.GetChild(0).gameObject.transform.localPosition = transform.localPosition;
-            // Force is scaled by deltaTime, so the throw strength varies with frame rate.
-            transform.GetChild(0).gameObject.GetComponent<Rigidbody>().AddForce(((transform.forward * 10000) + (transform.up * 10000)) * Time.deltaTime);
+            transform.GetChild(0).gameObject.transform.position = transform.position;
+            transform.GetChild(0).gameObject.GetComponent<Rigidbody>().AddForce(((transform.forward * 10000) + (transform.up * 10000)) * Time.fixedDeltaTime);
             text.text = "";
 
             transform.GetChild(0).gameObject.GetComponent<Rigidbody>().useGravity = true;

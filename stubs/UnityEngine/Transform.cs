@@ -31,7 +31,11 @@ namespace UnityEngine
             return children[index];
         }
 
-        public Vector3 position => parent == null ? localPosition : parent.position + localPosition;
+        public Vector3 position
+        {
+            get => parent == null ? localPosition : parent.position + localPosition;
+            set => localPosition = parent == null ? value : value + parent.position * -1f;
+        }
 
         public Quaternion localRotation
         {
