@@ -20,7 +20,7 @@ namespace UnityEngine
                 parentTransform?.children.Remove(this);
                 parentTransform = value;
                 value?.children.Add(this);
-                localPosition = value == null ? world : world + value.position * -1f;
+                position = world;
             }
         }
 
