@@ -33,75 +33,75 @@ public class Elements
     /// </summary>
     private Elements()
     {
-        String[] H2 = { "H", "H", "O", "Давление", "-" };
-        Array.Sort(H2);
-        map.Add(H2, "Вода");
+        String[] water = { "H", "H", "O", "Давление", "-" };
+        Array.Sort(water);
+        map.Add(water, "Вода");
 
-        String[] H1PlusO = { "Pb", "Огонь", "-", "-", "-" };
-        Array.Sort(H1PlusO);
-        map.Add(H1PlusO, "Окись Свинца");
+        String[] leadOxide = { "Pb", "Огонь", "-", "-", "-" };
+        Array.Sort(leadOxide);
+        map.Add(leadOxide, "Окись Свинца");
 
-        String[] PbPlusCa = { "Суприк свинца", "Огонь", "Спирт", "-", "-" };
-        Array.Sort(PbPlusCa);
-        map.Add(PbPlusCa, "Камедь");
+        String[] gum = { "Суприк свинца", "Огонь", "Спирт", "-", "-" };
+        Array.Sort(gum);
+        map.Add(gum, "Камедь");
 
-        String[] HCPlusNe = { "C", "O", "H", "-", "-" };
-        Array.Sort(HCPlusNe);
-        map.Add(HCPlusNe, "Сахар");
+        String[] sugar = { "C", "O", "H", "-", "-" };
+        Array.Sort(sugar);
+        map.Add(sugar, "Сахар");
 
-        String[] HPlusNe = { "Сахар", "Вода", "Огонь", "-", "-" };
-        Array.Sort(HPlusNe);
-        map.Add(HPlusNe, "Спирт");
+        String[] spirit = { "Сахар", "Вода", "Огонь", "-", "-" };
+        Array.Sort(spirit);
+        map.Add(spirit, "Спирт");
 
-        String[] PbPks = { "Камедь", "Давление", "-", "-", "-" };
-        Array.Sort(PbPks);
-        map.Add(PbPks, "Порошок свинца с углем");
+        String[] leadCoalPowder = { "Камедь", "Давление", "-", "-", "-" };
+        Array.Sort(leadCoalPowder);
+        map.Add(leadCoalPowder, "Порошок свинца с углем");
 
-        String[] PbPkPlusO = { "Порошок свинца с углем", "Огонь", "Давление", "-", "-" };
-        Array.Sort(PbPkPlusO);
-        map.Add(PbPkPlusO, "Филосовский камень");
+        String[] philosophersStone = { "Порошок свинца с углем", "Огонь", "Давление", "-", "-" };
+        Array.Sort(philosophersStone);
+        map.Add(philosophersStone, "Филосовский камень");
 
-        String[] AuCl = { "Au", "Огонь", "Cl", "-", "-" };
-        Array.Sort(AuCl);
-        map.Add(AuCl, "Хлорид золота");
+        String[] goldChloride = { "Au", "Огонь", "Cl", "-", "-" };
+        Array.Sort(goldChloride);
+        map.Add(goldChloride, "Хлорид золота");
 
-        String[] AuClPlusO = { "Хлорид золота", "Давление", "-", "-", "-" };
-        Array.Sort(AuClPlusO);
-        map.Add(AuClPlusO, "Раствор солей золота");
+        String[] goldSaltsFromChloride = { "Хлорид золота", "Давление", "-", "-", "-" };
+        Array.Sort(goldSaltsFromChloride);
+        map.Add(goldSaltsFromChloride, "Раствор солей золота");
 
-        String[] AuCNPlusO = { "Дицианоурат калия", "Давление", "-", "-", "-" };
-        Array.Sort(AuCNPlusO);
-        map.Add(AuCNPlusO, "Раствор солей золота");
+        String[] goldSaltsFromDicyanoaurate = { "Дицианоурат калия", "Давление", "-", "-", "-" };
+        Array.Sort(goldSaltsFromDicyanoaurate);
+        map.Add(goldSaltsFromDicyanoaurate, "Раствор солей золота");
 
-        String[] AuH2O2CNK = { "Au", "Перекись Водорода", "Цианид калия", "-", "-" };
-        Array.Sort(AuH2O2CNK);
-        map.Add(AuH2O2CNK, "Дицианоурат калия");
+        String[] potassiumDicyanoaurate = { "Au", "Перекись Водорода", "Цианид калия", "-", "-" };
+        Array.Sort(potassiumDicyanoaurate);
+        map.Add(potassiumDicyanoaurate, "Дицианоурат калия");
 
-        String[] CNKPlusO = { "K", "O", "H", "-", "-" };
-        Array.Sort(CNKPlusO);
-        map.Add(CNKPlusO, "Гидрооксид калия");
+        String[] potassiumHydroxide = { "K", "O", "H", "-", "-" };
+        Array.Sort(potassiumHydroxide);
+        map.Add(potassiumHydroxide, "Гидрооксид калия");
 
-        String[] H2O2 = { "O", "O", "H", "H", "-" };
-        Array.Sort(H2O2);
-        map.Add(H2O2, "Перекись Водорода");
-
-
-        String[] Pb2PlusO = { "Pb", "Pb", "Огонь", "-", "-" };
-        Array.Sort(Pb2PlusO);
-        map.Add(Pb2PlusO, "Смерть");
-
-        String[] H2O2PlusO = { "Перекись Водорода", "Перекись Водорода", "Огонь", "-", "-" };
-        Array.Sort(H2O2PlusO);
-        map.Add(H2O2PlusO, "Смерть");
+        String[] hydrogenPeroxide = { "O", "O", "H", "H", "-" };
+        Array.Sort(hydrogenPeroxide);
+        map.Add(hydrogenPeroxide, "Перекись Водорода");
 
 
-        String[] H2O2PlusO2 = { "Перекись Водорода", "-", "Огонь", "-", "-" };
-        Array.Sort(H2O2PlusO2);
-        map.Add(H2O2PlusO2, "Смерть");
+        String[] deathFromLead = { "Pb", "Pb", "Огонь", "-", "-" };
+        Array.Sort(deathFromLead);
+        map.Add(deathFromLead, "Смерть");
 
-        String[] HPlusO = { "Спирт", "-", "Огонь", "-", "-" };
-        Array.Sort(HPlusO);
-        map.Add(HPlusO, "Смерть");
+        String[] deathFromTwoPeroxides = { "Перекись Водорода", "Перекись Водорода", "Огонь", "-", "-" };
+        Array.Sort(deathFromTwoPeroxides);
+        map.Add(deathFromTwoPeroxides, "Смерть");
+
+
+        String[] deathFromPeroxide = { "Перекись Водорода", "-", "Огонь", "-", "-" };
+        Array.Sort(deathFromPeroxide);
+        map.Add(deathFromPeroxide, "Смерть");
+
+        String[] deathFromSpirit = { "Спирт", "-", "Огонь", "-", "-" };
+        Array.Sort(deathFromSpirit);
+        map.Add(deathFromSpirit, "Смерть");
 
     }
 
