@@ -101,9 +101,9 @@ public class Element : MonoBehaviour
     {
         Array.Sort(s);
         // Final value
-        string compost = "ничего";
+        string product = "ничего";
 
-        Console.WriteLine(compost);
+        Console.WriteLine(product);
 
         Console.WriteLine(s);
 
@@ -112,12 +112,12 @@ public class Element : MonoBehaviour
             if (st[0].Equals(s[0]) && st[1].Equals(s[1]) && st[2].Equals(s[2]) && st[3].Equals(s[3]) && st[4].Equals(s[4]))
             {
                 Console.WriteLine(st);
-                map.TryGetValue(st, out compost);
+                map.TryGetValue(st, out product);
 
             }
         }
-        Console.WriteLine(compost);
-        return compost;
+        Console.WriteLine(product);
+        return product;
 
 
     }
@@ -150,8 +150,8 @@ public class Element : MonoBehaviour
     {
         Console.WriteLine("1");
         Elements el = Elements.GetInstance();
-        String[] fe = { "O", "O", "H", "H", "-" };
-        Console.WriteLine(el.check(fe));
+        String[] ingredients = { "O", "O", "H", "H", "-" };
+        Console.WriteLine(el.check(ingredients));
         Console.Read();
 
 

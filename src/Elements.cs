@@ -124,9 +124,9 @@ public class Elements
     {
         Array.Sort(s);
         // Final value
-        string compost = "ничего";
+        string product = "ничего";
 
-        Console.WriteLine(compost);
+        Console.WriteLine(product);
 
         Console.WriteLine(s);
 
@@ -136,11 +136,11 @@ public class Elements
         {
             if (st[0].Equals(s[0]) && st[1].Equals(s[1]) && st[2].Equals(s[2]) && st[3].Equals(s[3]) && st[4].Equals(s[4]))
             {
-                map.TryGetValue(st, out compost);
+                map.TryGetValue(st, out product);
             }
         }
 
-        return compost;
+        return product;
 
 
     }
@@ -149,8 +149,8 @@ public class Elements
     {
         Console.WriteLine("1");
         Elements el = Elements.GetInstance();
-        String[] fe = { "O", "O", "H", "H", "-" };
-        Console.WriteLine(el.check(fe));
+        String[] ingredients = { "O", "O", "H", "H", "-" };
+        Console.WriteLine(el.check(ingredients));
         Console.Read();
     }
 
