@@ -10,9 +10,9 @@ public class ButtonController : MonoBehaviour
     /// </summary>
     public Element element = Element.GetInstance();
     public Transform spawn;
-    private bool isCannAttack;
+    private bool isPlayerNear;
     public Text text;
-    private int i;
+    private int attempts;
     private BakeController bake;
 
     // Start is called before the first frame update
@@ -27,24 +27,24 @@ public class ButtonController : MonoBehaviour
     {
         if (other.gameObject.name == "Player")
         {
-            isCannAttack = true;
+            isPlayerNear = true;
         }
     }
     void OnTriggerExit(Collider other)
     {
         if (other.gameObject.name == "Player")
         {
-            isCannAttack = false;
+            isPlayerNear = false;
         }
     }
     // Update is called once per frame
     void Update()
     {
-        if (Input.GetKeyDown(KeyCode.E) && isCannAttack)
+        if (Input.GetKeyDown(KeyCode.E) && isPlayerNear)
         {
-            i++;
+            attempts++;
             // Bake runs here and again on the next line; both calls read the same unchanged items.
-            text.text = $"Вы исспользовали {i} попыток. Рузультат последней {bake.Bake()}";
+            text.text = $"Вы исспользовали {attempts} попыток. Рузультат последней {bake.Bake()}";
             // The bake result doubles as the flask prefab path, so each recipe result needs a
             // prefab with that exact name.
             GameObject newProduct = Resources.Load("BrarerioSofChem/Flasks/" + bake.Bake()) as GameObject;
