@@ -44,11 +44,9 @@ public class BakeController : MonoBehaviour
         int i = 0;
         foreach (GameObject o in items)
         {
-            String name = o.name;
-            name = name.Replace("(Clone)", "");
             // Uses the object name with "(Clone)" stripped, so prefab names must equal recipe
             // strings exactly.
-            stringArray[i++] = name;
+            stringArray[i++] = o.name.Replace("(Clone)", "");
         }
 
         Debug.Log("=============");
@@ -57,8 +55,6 @@ public class BakeController : MonoBehaviour
             Debug.Log(s);
         }
          
-        String mes = element.check(stringArray);
-         
-        return mes;
+        return element.check(stringArray);
     }
 }

@@ -18,8 +18,7 @@ public class ButtonController : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        GameObject o = GameObject.Find("17211_Hot_air_oven_v1");
-        bake = o.GetComponent<BakeController>();
+        bake = GameObject.Find("17211_Hot_air_oven_v1").GetComponent<BakeController>();
 
 
     }

@@ -133,10 +133,7 @@ public class Element : MonoBehaviour
         string[] stringArray = { "-", "-", "-", "-", "-" };
         foreach (GameObject o in list)
         {
-            String name = o.name;
-            NameColba colb = o.GetComponent<NameColba>();
-
-            stringArray[i] = colb.name;
+            stringArray[i] = o.GetComponent<NameColba>().name;
             i++;
         }
 

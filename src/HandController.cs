@@ -20,9 +20,7 @@ public class HandController : MonoBehaviour
                 {
                     // Objects without NameColba throw here; the catch lets them still be picked up
                     // with no label.
-                    string te = "";
-                    te = item.GetComponent<NameColba>().name;
-                    text.text = te;
+                    text.text = item.GetComponent<NameColba>().name;
                 }
                 catch (System.Exception e)
                 {
