@@ -40,21 +40,21 @@ public class BakeController : MonoBehaviour
     public string Bake()
     {
         text.text = "Внутри печки сейчас:";
-        String[] stringArray = { "-", "-", "-", "-", "-" };
+        String[] ingredients = { "-", "-", "-", "-", "-" };
         int i = 0;
         foreach (GameObject o in items)
         {
             // Uses the object name with "(Clone)" stripped, so prefab names must equal recipe
             // strings exactly.
-            stringArray[i++] = o.name.Replace("(Clone)", "");
+            ingredients[i++] = o.name.Replace("(Clone)", "");
         }
 
         Debug.Log("=============");
-        foreach (string s in stringArray)
+        foreach (string s in ingredients)
         {
             Debug.Log(s);
         }
          
-        return element.check(stringArray);
+        return element.check(ingredients);
     }
 }

@@ -130,14 +130,14 @@ public class Element : MonoBehaviour
     {
 
         int i = 0;
-        string[] stringArray = { "-", "-", "-", "-", "-" };
+        string[] ingredients = { "-", "-", "-", "-", "-" };
         foreach (GameObject o in list)
         {
-            stringArray[i] = o.GetComponent<NameColba>().name;
+            ingredients[i] = o.GetComponent<NameColba>().name;
             i++;
         }
 
-        return check(stringArray);
+        return check(ingredients);
     }
 
     /// <summary>
